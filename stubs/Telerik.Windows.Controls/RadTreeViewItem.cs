@@ -17,7 +17,8 @@ namespace Telerik.Windows.Controls
 
         public RadTreeViewItem()
         {
-            checkBox.Click += (sender, e) => CheckState = checkBox.IsChecked == true ? ToggleState.On : ToggleState.Off;
+            // SetCurrentValue keeps a binding that a style sets on CheckState, so a click reaches its source.
+            checkBox.Click += (sender, e) => SetCurrentValue(CheckStateProperty, checkBox.IsChecked == true ? ToggleState.On : ToggleState.Off);
         }
 
         public ToggleState CheckState
